@@ -37,10 +37,10 @@ namespace ChiefEngineer.WinUI
         {
             // The config file is read from the executable's folder rather than the working
             // directory. It is watched, so edits take effect while the app runs.
-            XmlConfigurator.ConfigureAndWatch(new System.IO.FileInfo(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Logging.config")));
             // This publishes the startup folder to log4net so the logging config can refer to it,
             // for example in file paths.
             GlobalContext.Properties["AppPath"] = System.Windows.Forms.Application.StartupPath;
+            XmlConfigurator.ConfigureAndWatch(new System.IO.FileInfo(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "Logging.config")));
 
             // The handlers are attached before Application.Run, so errors raised during shell
             // creation and on the UI thread are logged and shown to the user.
@@ -68,62 +68,58 @@ namespace ChiefEngineer.WinUI
             MessageBox.Show("An unexpected error has occurred. Please submit a bug report.", "Chief Engineer", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        private static void CreateMaps()
+        internal static void CreateMaps()
         {
-            CreateSetupToEditSetupViewModelMaps();
-            CreateEditSetupViewModelToSetupMaps();
+            Mapper.Initialize(cfg =>
+            {
+                CreateSetupToEditSetupViewModelMaps(cfg);
+                CreateEditSetupViewModelToSetupMaps(cfg);
+            });
         }
 
-        private static void CreateSetupToEditSetupViewModelMaps()
+        private static void CreateSetupToEditSetupViewModelMaps(IMapperConfigurationExpression cfg)
         {
-            Mapper.CreateMap<Setup, EditSetupViewModel>();
-            Mapper.CreateMap<Chassis, EditChassisViewModel>();
-            Mapper.CreateMap<Drivetrain, EditDrivetrainViewModel>();
-            Mapper.CreateMap<CarEnd, EditCarEndViewModel>();
-            Mapper.CreateMap<CarCorner, EditCarCornerViewModel>();
+            cfg.CreateMap<Setup, EditSetupViewModel>();
+            cfg.CreateMap<Chassis, EditChassisViewModel>();
+            cfg.CreateMap<Drivetrain, EditDrivetrainViewModel>();
+            cfg.CreateMap<CarEnd, EditCarEndViewModel>();
+            cfg.CreateMap<CarCorner, EditCarCornerViewModel>();
 
-            Mapper.CreateMap<int, SetupParameterViewModel<int>>()
+            cfg.CreateMap<int, SetupParameterViewModel<int>>()
                 .ConvertUsing(x => new SetupParameterViewModel<int> { Value = x });
-            Mapper.CreateMap<decimal, SetupParameterViewModel<decimal>>()
+            cfg.CreateMap<decimal, SetupParameterViewModel<decimal>>()
                 .ConvertUsing(x => new SetupParameterViewModel<decimal> { Value = x });
             // A gear ratio is shown on screen only by its Index, so the edited value is a position
             // in GearRatios rather than the ratio itself.
-            Mapper.CreateMap<Core.GearRatio, SetupParameterViewModel<int>>()
+            cfg.CreateMap<Core.GearRatio, SetupParameterViewModel<int>>()
                 .ConvertUsing(x => new SetupParameterViewModel<int> { Value = x.Index });
         }
 
-        private static void CreateEditSetupViewModelToSetupMaps()
+        private static void CreateEditSetupViewModelToSetupMaps(IMapperConfigurationExpression cfg)
         {
-            Mapper.CreateMap<EditSetupViewModel, Setup>();
-            Mapper.CreateMap<EditChassisViewModel, Chassis>();
+            cfg.CreateMap<EditSetupViewModel, Setup>();
+            cfg.CreateMap<EditChassisViewModel, Chassis>();
             // Each drive gear is mapped back by finding the entry in GearRatios whose Index equals
             // the selected value. Single throws if no entry or more than one entry has that index,
             // so GearRatios must hold unique indexes covering every selection.
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
-                .ForMember(d => d.Reverse, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Reverse.Value)));
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
-                .ForMember(d => d.First, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.First.Value)));
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
-                .ForMember(d => d.Second, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Second.Value)));
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
-                .ForMember(d => d.Third, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Third.Value)));
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
-                .ForMember(d => d.Fourth, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Fourth.Value)));
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
-                .ForMember(d => d.Fifth, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Fifth.Value)));
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
-                .ForMember(d => d.Sixth, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Sixth.Value)));
-            Mapper.CreateMap<EditDrivetrainViewModel, Drivetrain>()
+            cfg.CreateMap<EditDrivetrainViewModel, Drivetrain>()
+                .ForMember(d => d.Reverse, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Reverse.Value)))
+                .ForMember(d => d.First, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.First.Value)))
+                .ForMember(d => d.Second, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Second.Value)))
+                .ForMember(d => d.Third, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Third.Value)))
+                .ForMember(d => d.Fourth, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Fourth.Value)))
+                .ForMember(d => d.Fifth, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Fifth.Value)))
+                .ForMember(d => d.Sixth, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Sixth.Value)))
                 .ForMember(d => d.Differential, opt => opt.MapFrom((EditDrivetrainViewModel vm) => vm.GearRatios.Single(gr => gr.Index == vm.Differential.Value)));
 
-            Mapper.CreateMap<EditCarEndViewModel, CarEnd>();
-            Mapper.CreateMap<EditCarCornerViewModel, CarCorner>();
+            cfg.CreateMap<EditCarEndViewModel, CarEnd>();
+            cfg.CreateMap<EditCarCornerViewModel, CarCorner>();
 
             // These unwrap screen values back to plain numbers, the reverse of the converters that
             // wrap them for editing.
-            Mapper.CreateMap<SetupParameterViewModel<int>, int>()
+            cfg.CreateMap<SetupParameterViewModel<int>, int>()
                 .ConvertUsing(x => x.Value);
-            Mapper.CreateMap<SetupParameterViewModel<decimal>, decimal>()
+            cfg.CreateMap<SetupParameterViewModel<decimal>, decimal>()
                 .ConvertUsing(x => x.Value);
         }
 

@@ -43,7 +43,7 @@ namespace ChiefEngineer.Core
     public static readonly Mod SixtySeven = new Mod(
       id: "67",
       gemId: "GPL",
-      fileType: SetupFileType.Veh,
+      fileType: SetupFileType.Short,
       winged: false,
       setupConfig: new SetupConfig
       {
@@ -81,7 +81,7 @@ namespace ChiefEngineer.Core
     public static readonly Mod F2 = new Mod(
       id: "F2",
       gemId: "GPLF2",
-      fileType: SetupFileType.Car,
+      fileType: SetupFileType.Long,
       winged: false,
       setupConfig: new SetupConfig
       {
@@ -129,7 +129,7 @@ namespace ChiefEngineer.Core
     public static readonly Mod SixtyNine = new Mod(
       id: "69",
       gemId: "GPL69",
-      fileType: SetupFileType.Car,
+      fileType: SetupFileType.Long,
       winged: true,
       setupConfig: new SetupConfig
       {
@@ -166,7 +166,7 @@ namespace ChiefEngineer.Core
     public static readonly Mod GT = new Mod(
       id: "GT",
       gemId: "GPLGT",
-      fileType: SetupFileType.Car,
+      fileType: SetupFileType.Long,
       winged: false,
       setupConfig: new SetupConfig
       {
@@ -205,7 +205,7 @@ namespace ChiefEngineer.Core
     public static readonly Mod SixtySix = new Mod(
       id: "66",
       gemId: "GPL66",
-      fileType: SetupFileType.Car,
+      fileType: SetupFileType.Long,
       winged: false,
       setupConfig: new SetupConfig
       {
@@ -263,13 +263,13 @@ namespace ChiefEngineer.Core
       });
 
     /// <summary>
-    /// The 65 and 67 seasons are the only ones stored as Veh files. Every other season uses Car
+    /// The 65 and 67 seasons are the only ones stored as Short files. Every other season uses Long
     /// files.
     /// </summary>
     public static readonly Mod SixtyFive = new Mod(
       id: "65",
       gemId: "GPL65",
-      fileType: SetupFileType.Veh,
+      fileType: SetupFileType.Short,
       winged: false,
       setupConfig: new SetupConfig
       {
@@ -306,7 +306,7 @@ namespace ChiefEngineer.Core
     public static readonly Mod SixtyNineExtra = new Mod(
       id: "69X",
       gemId: "69-EXTRA",
-      fileType: SetupFileType.Car,
+      fileType: SetupFileType.Long,
       winged: true,
       setupConfig: new SetupConfig
       {

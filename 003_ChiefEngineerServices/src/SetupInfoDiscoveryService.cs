@@ -131,9 +131,9 @@ namespace ChiefEngineer.Services
 
         private SetupFileType GetFileType(long length)
         {
-            // Any length other than 264 maps to v2, which is correct only because IsSetup admits
+            // Any length other than 264 maps to Long, which is correct only because IsSetup admits
             // just 264 and 272.
-            return length == 264 ? SetupFileType.v1 : SetupFileType.v2;
+            return length == 264 ? SetupFileType.Short : SetupFileType.Long;
         }
     }
 }

@@ -192,10 +192,10 @@ namespace ChiefEngineer.Services
             // The subtype is the numeric value of the SetupFileType enum, so reordering or
             // renumbering that enum changes the bytes written.
             rawData.AddRange( structure.SubType.GetRawData( Convert.ToInt32( fileType ) ) );
-            // The size field depends on the file type: 0xf9 for Damaged and 0x101 for all others.
+            // The size field depends on the file type: 0xf9 for Short and 0x101 for all others.
             // These values have to stay in step with whatever the type-specific sections add, such
-            // as the wings that MapWings writes only for Qualifying.
-            rawData.AddRange( structure.Size.GetRawData( fileType == SetupFileType.Damaged ? 0xf9 : 0x101 ) );
+            // as the wings that MapWings writes only for Long.
+            rawData.AddRange( structure.Size.GetRawData( fileType == SetupFileType.Short ? 0xf9 : 0x101 ) );
         }
 
         private void MapDrivetrain( Setup setup, SetupFileStructure structure, List<byte> rawData )
@@ -365,9 +365,9 @@ namespace ChiefEngineer.Services
 
         private void MapWings( Setup setup, SetupFileType fileType, SetupFileStructure structure, List<byte> rawData )
         {
-            // Only Qualifying files get wing values. Any other type leaves the setup's wing values
+            // Only Long files get wing values. Any other type leaves the setup's wing values
             // unwritten, although Load reads them from every file.
-            if ( fileType == SetupFileType.Qualifying )
+            if ( fileType == SetupFileType.Long )
             {
                 rawData.AddRange( structure.Wing.Front.GetRawData( Convert.ToSingle( setup.Chassis.Front.Wing ) ) );
                 rawData.AddRange( structure.Wing.Rear.GetRawData( Convert.ToSingle( setup.Chassis.Rear.Wing ) ) );

@@ -8,9 +8,9 @@ using ChiefEngineer.WinUI.ViewModels;
 
 namespace ChiefEngineer.WinUI.Utility
 {
-	public class Binder
+	public static class Binder
 	{
-		public static void Bind<T>(SetupParameterViewModel<T> parameter, NumericUpDown control)
+		public static void Bind<T>(this SetupParameterViewModel<T> parameter, NumericUpDown control)
 		{
 			if (!parameter.Visible)
 			{
@@ -35,15 +35,15 @@ namespace ChiefEngineer.WinUI.Utility
 			var decimalPlaces = 0;
 			if (typeof (T) == typeof (decimal))
 			{
-				// The control named ToeIn gets three decimal places and other decimal controls get
-				// two; integer types get none.
-				decimalPlaces = control.Name == "ToeIn" ? 3 : 2;
+				// The toe in controls (FrontToeIn, RearToeIn) get three decimal places and other
+				// decimal controls get two; integer types get none.
+				decimalPlaces = control.Name.EndsWith("ToeIn") ? 3 : 2;
 			}
 
 			return decimalPlaces;
 		}
 
-		public static void BindGearRatio(SetupParameterViewModel<int> parameter, IEnumerable<GearRatio> gearRatios, DomainUpDown control)
+		public static void BindGearRatio(this SetupParameterViewModel<int> parameter, IEnumerable<GearRatio> gearRatios, DomainUpDown control)
 		{
 			if (!parameter.Visible)
 			{
@@ -81,7 +81,7 @@ namespace ChiefEngineer.WinUI.Utility
 			control.Parent.Controls.OfType<Label>().Where(l => l.Name == control.Name + "Value").ToList().ForEach(l => l.Visible = false);
 		}
 
-		public static void BindGearValue(EditDrivetrainViewModel drivetrain, Label label)
+		public static void BindGearValue(this EditDrivetrainViewModel drivetrain, Label label)
 		{
 			// Labels already hidden by Hide are skipped; the label's Name must match a property of
 			// the drivetrain view model.

@@ -122,7 +122,7 @@ namespace ChiefEngineer.WinUI.ViewModels
 
             if (setupInfo.Mod == null)
             {
-                StatusBar.ShowUnableToOpenSetupText(setupInfo.Path, "its mod is unknown.");
+                StatusBar.ShowUnableToOpenSetupText(setupInfo.Path, "its mod is unknown");
                 return;
             }
 
@@ -152,7 +152,7 @@ namespace ChiefEngineer.WinUI.ViewModels
 
             if (setupInfo == null)
             {
-                StatusBar.ShowUnableToOpenSetupText(fileEventArgs.Filename, "the file does not exist or does not appear to be in the correct format.");
+                StatusBar.ShowUnableToOpenSetupText(fileEventArgs.Filename, "the file does not exist or does not appear to be in the correct format");
                 return;
             }
             OpenSetup(setupInfo);
@@ -166,7 +166,7 @@ namespace ChiefEngineer.WinUI.ViewModels
                             {
                                 ViewModel = new SelectModViewModel
                                                 {
-                                                    Mods = Repository.LoadMods().Where(m => m.FileType == setupInfo.FileType || setupInfo.FileType == SetupFileType.Default)
+                                                    Mods = Repository.LoadMods().Where(m => m.FileType == setupInfo.FileType || setupInfo.FileType == SetupFileType.Long)
                                                 }
                             };
 
@@ -278,8 +278,8 @@ namespace ChiefEngineer.WinUI.ViewModels
         private void DoSaveSetup(EditSetupViewModel viewModel)
         {
             var setup = new EditSetupViewModelMapper().Map(viewModel);
-            // Always written as the Default file type, whatever type the setup was loaded as.
-            new SetupRepository().Save(setup, viewModel.Path, SetupFileType.Default);
+            // Always written as the Long file type, whatever type the setup was loaded as.
+            new SetupRepository().Save(setup, viewModel.Path, SetupFileType.Long);
             // After the first save, later saves go straight to the path without the dialog.
             viewModel.IsNew = false;
             StatusBar.ShowSetupSavedText(viewModel.Path);
@@ -300,7 +300,7 @@ namespace ChiefEngineer.WinUI.ViewModels
             // For example, a car with extension "abc" gives the file name "new.abc1".
             var name = "new." + car.Extension + "1";
             var setupPath = GetNewSetupPath(mod, name);
-            return new SetupInfo(name, setupPath, SetupFileType.Default, mod);
+            return new SetupInfo(name, setupPath, SetupFileType.Long, mod);
         }
 
         private string GetNewSetupPath(Mod mod, string name)

@@ -45,6 +45,8 @@ namespace ChiefEngineer.WinUI.Views
         public void SetContextMenuStrip(ContextMenuStrip contextMenuStrip)
         {
             SetupExplorerContextMenuStrip = contextMenuStrip;
+            // Also set as the tree's own menu, so that Mono fills in SourceControl when it opens.
+            ContextMenuStrip = contextMenuStrip;
             AddEventHandlers(contextMenuStrip);
         }
 
