@@ -60,6 +60,10 @@ namespace wyDay.Controls
             var color = !menuItem.Enabled ? SystemColors.GrayText : selected ? SystemColors.HighlightText : SystemColors.MenuText;
             e.Graphics.FillRectangle(selected ? SystemBrushes.Highlight : SystemBrushes.Menu, e.Bounds);
             e.Graphics.DrawImage(_images[menuItem], e.Bounds.Left + 3, e.Bounds.Top + (e.Bounds.Height - 16) / 2, 16, 16);
+            if (menuItem.IsParent)
+            {
+                ControlPaint.DrawMenuGlyph(e.Graphics, e.Bounds.Right - 14, e.Bounds.Top + (e.Bounds.Height - 10) / 2, 10, 10, MenuGlyph.Arrow);
+            }
 
             var textBounds = new RectangleF(e.Bounds.Left + ImageMargin, e.Bounds.Top, e.Bounds.Width - ImageMargin - 4, e.Bounds.Height);
             using (var brush = new SolidBrush(color))

@@ -95,6 +95,8 @@ namespace ChiefEngineer.WinUI.Utility
 			binding.FormattingEnabled = true;
 			binding.BindingComplete += OnBindingComplete;
 			label.DataBindings.Add(binding);
+			// Mono's bindings do not listen to PropertyChanged, so the label re-reads its value here.
+			drivetrain.PropertyChanged += (sender, e) => binding.ReadValue();
 		}
 
 		/// <summary>

@@ -228,9 +228,11 @@ namespace ChiefEngineer.WinUI.Views
         {
             var setupView = new EditSetupView();
             setupView.Bind(toAdd);
-            var page = new TabPage();
+            var page = new TabPage(toAdd.Name);
             // The tab caption follows the setup's Name through data binding.
             page.DataBindings.Add("Text", toAdd, "Name");
+            // Mono's bindings do not listen to PropertyChanged, so a rename is also passed on here.
+            toAdd.PropertyChanged += (sender, e) => page.Text = toAdd.Name;
             page.Controls.Add(setupView);
             SetupTabControl.TabPages.Add(page);
             SetupTabControl.SelectedTab = page;
@@ -245,6 +247,8 @@ namespace ChiefEngineer.WinUI.Views
         /// </summary>
         private void CloseSetupTab(EditSetupViewModel toClose)
         {
+            // Mono fails to remove the tab that holds the focus, so the focus moves to the tabs first.
+            SetupTabControl.Focus();
             SetupTabControl.TabPages.Cast<TabPage>()
                 .Where(t => t.Controls.OfType<EditSetupView>().Single().ViewModel == toClose)
                 .ToList()
