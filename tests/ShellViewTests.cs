@@ -163,6 +163,11 @@ namespace ChiefEngineer.Tests
             Find<NumericUpDown>(page, "Fuel").Focus();
             _viewModel.CloseSetup(setup);
             Assert.Empty(tabs.TabPages);
+
+            // Each step of the Standard drivetrain's second gear gives a lower ratio.
+            _viewModel.CreateNewSetup(_viewModel.CreateNewSetupInfo(Mod.SixtySeven, Mod.SixtySeven.Carset.First()));
+            var seconds = Find<DomainUpDown>(tabs.SelectedTab, "Second").Items.Cast<GearRatio>().Select(g => g.Value).ToList();
+            Assert.Equal(seconds.OrderByDescending(v => v), seconds);
         }
 
         [Fact]
