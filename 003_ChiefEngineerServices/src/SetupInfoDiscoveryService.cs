@@ -105,7 +105,7 @@ namespace ChiefEngineer.Services
             }
 
             // determine via player -> mod link
-            var playerModLink = playerModLinks.Where(pml => setup.FullName.ToLower().StartsWith(pml.PlayerDirectory.ToLower()));
+            var playerModLink = playerModLinks.Where(pml => setup.FullName.ToLower().StartsWith(pml.PlayerDirectory.ToLower() + Path.DirectorySeparatorChar));
             if (playerModLink.Count() == 1)
             {
                 return playerModLink.Single().Mod;
