@@ -52,8 +52,8 @@ namespace ChiefEngineer.WinUI.Utility
 			if (menuItem.Tag != null)
 			{
 				var iconPath = GetIconPath(menuItem, iconDirectory);
-				var icon = new Icon(iconPath, iconSize);
-				vistaMenu.SetImage(menuItem, icon.ToBitmap());
+				using (var icon = new Icon(iconPath, iconSize))
+					vistaMenu.SetImage(menuItem, icon.ToBitmap());
 			}
 
 			menuItem.MenuItems.Cast<MenuItem>().ToList().ForEach(mi => SetIcons(mi, iconDirectory, iconSize, vistaMenu));

@@ -115,9 +115,11 @@ namespace ChiefEngineer.WinUI.Views
             PopulatePlayerModLinksFromDirectoryNamesMenuItem.Click += PopulatePlayerModLinksFromDirectoryNames;
             AboutMenuItem.Click += (sender, e) =>
             {
-                var view = new AboutView();
-                view.Bind(new AboutViewModel());
-                view.ShowDialog(this);
+                using (var view = new AboutView())
+                {
+                    view.Bind(new AboutViewModel());
+                    view.ShowDialog(this);
+                }
             };
         }
 
@@ -252,7 +254,7 @@ namespace ChiefEngineer.WinUI.Views
             SetupTabControl.TabPages.Cast<TabPage>()
                 .Where(t => t.Controls.OfType<EditSetupView>().Single().ViewModel == toClose)
                 .ToList()
-                .ForEach(t => SetupTabControl.TabPages.Remove(t));
+                .ForEach(t => { SetupTabControl.TabPages.Remove(t); t.Dispose(); });
         }
 
         /// <summary>
@@ -268,9 +270,11 @@ namespace ChiefEngineer.WinUI.Views
 
         private void OnSelectMod(object sender, SelectModEventArgs e)
         {
-            var view = new SelectModView();
-            view.Bind(e.ViewModel);
-            view.ShowDialog(this);
+            using (var view = new SelectModView())
+            {
+                view.Bind(e.ViewModel);
+                view.ShowDialog(this);
+            }
         }
 
         private void OpenSetup(object sender, SetupExplorerTreeView.OpenSetupEventArgs e)
