@@ -37,7 +37,7 @@ namespace ChiefEngineer.Core
     }
 
     /// <summary>
-    /// Initial-value check: the 67 season is the only one whose GemId lacks the season number. It
+    /// The 67 season is the only one whose GemId lacks the season number. It
     /// also maps to an empty default setup id, so its default setup path has no suffix.
     /// </summary>
     public static readonly Mod SixtySeven = new Mod(

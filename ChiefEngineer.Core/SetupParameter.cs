@@ -42,7 +42,6 @@ namespace ChiefEngineer.Core
             return rawData
                 .Skip(StartIndex)
                 .Take(ByteCount)
-                .ToList()
                 .ToArray();
         }
     }

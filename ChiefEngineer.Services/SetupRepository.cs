@@ -175,8 +175,8 @@ namespace ChiefEngineer.Services
             rawData.AddRange( structure.Clutches.GetRawData( setup.Drivetrain.Clutches ) );
             MapChassis( setup, structure, rawData );
 
-            // Must come after MapChassis and just before the trailing bytes. For non-qualifying
-            // types this writes nothing, so those files are eight bytes shorter. Front and rear
+            // Must come after MapChassis and just before the trailing bytes. For Short files this
+            // writes nothing, so those files are eight bytes shorter. Front and rear
             // are each written as one four-byte float.
             MapWings( setup, fileType, structure, rawData );
 

@@ -22,7 +22,7 @@ namespace ChiefEngineer.WinUI.Utility
             PopulateModToolStripComboBox(treeView, playerModLinks);
             // The mod-links view model rides on the tree's Tag so handlers can reach it from the
             // control alone.
-            Bind((TreeView)treeView, playerModLinks);
+            Bind(treeView, playerModLinks);
             Refresh(treeView, players);
         }
 

@@ -307,8 +307,8 @@ namespace ChiefEngineer.WinUI.ViewModels
         {
             // Uses the first player linked to this mod. With no link the path is relative, for
             // example "setups\new.abc1".
-            var l = Repository.LoadPlayerModLinks().Where(l2 => l2.Mod == mod).FirstOrDefault();
-            var playerDirectoryPath = (l == null) ? string.Empty : l.PlayerDirectory;
+            var playerModLink = Repository.LoadPlayerModLinks().Where(pml => pml.Mod == mod).FirstOrDefault();
+            var playerDirectoryPath = (playerModLink == null) ? string.Empty : playerModLink.PlayerDirectory;
             return Path.Combine(playerDirectoryPath, "setups", name);
         }
 

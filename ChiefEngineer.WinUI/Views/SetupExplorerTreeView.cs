@@ -118,9 +118,9 @@ namespace ChiefEngineer.WinUI.Views
             if (treeView == null) { return; }
 
             string mod = mods.SelectedItem.ToString();
-            string node = GetPlayer(treeView.SelectedNode).Path;
+            string playerDirectory = GetPlayer(treeView.SelectedNode).Path;
 
-            PlayerModLinks.SetLink(node, mod);
+            PlayerModLinks.SetLink(playerDirectory, mod);
             ((ContextMenuStrip)mods.Owner).Close();
         }
 
@@ -211,9 +211,9 @@ namespace ChiefEngineer.WinUI.Views
             return GetRootNode(node).Tag as PlayerDirectoryInfo;
         }
 
-        public T GetToolStripMenuItem<T>(ContextMenuStrip contextMenuStrip, string text) where T : ToolStripItem
+        public T GetToolStripMenuItem<T>(ContextMenuStrip contextMenuStrip, string tag) where T : ToolStripItem
         {
-            return contextMenuStrip.Items.Cast<System.Windows.Forms.ToolStripItem>().Where(x => x.Tag != null && x.Tag.ToString() == text).Single() as T;
+            return contextMenuStrip.Items.Cast<System.Windows.Forms.ToolStripItem>().Where(x => x.Tag != null && x.Tag.ToString() == tag).Single() as T;
         }
 
         private TreeView GetTreeView(ToolStripItem toolStripItem)
